@@ -121,8 +121,6 @@ namespace WindowsFormsApplication1
         private CultureInfo FrenchCulture = new CultureInfo("fr");
         private CultureInfo GermanCulture = new CultureInfo("de");
 
-        private System.ComponentModel.IContainer components = null;
-
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
@@ -344,7 +342,6 @@ namespace WindowsFormsApplication1
         }
 
         #region console
-        delegate void SetTextCallback(string type, object src, string text);
         public void AfficheConsole(string message)
         {
         }
@@ -428,7 +425,6 @@ namespace WindowsFormsApplication1
 
         #region Connexion
 
-        delegate void SetConnexionStateWSCallback(int state);
         public void ConnexionStateWS(int state)
         {
             SetConnexionStateWSCallback d = new SetConnexionStateWSCallback(SetConnexionStateWS);
@@ -490,7 +486,6 @@ namespace WindowsFormsApplication1
             }
             AfficheConnexionStateWS(state);
         }
-        delegate void SetAfficheConnexionStateWSCallback(int state);
         public void AfficheConnexionStateWS(int state)
         {
             SetAfficheConnexionStateWSCallback d = new SetAfficheConnexionStateWSCallback(SetAfficheConnexionStateWS);
@@ -702,7 +697,6 @@ namespace WindowsFormsApplication1
         }
         #endregion
 
-        delegate void SetTextAfficheInfosWSCallback(byte[] value);
         public void AfficheInfosWS(byte[] value)
         {
             double sommeSec = 0;
