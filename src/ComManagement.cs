@@ -23,6 +23,7 @@ namespace WindowsFormsApplication1
         public System.Timers.Timer timerDownloadMemory;
         public System.Timers.Timer timerSendFrame;
         public System.Timers.Timer timerACK;
+        System.Timers.Timer timerReceipt;
 
         public int lengthFrame = 0;
 
@@ -74,6 +75,36 @@ namespace WindowsFormsApplication1
 
             timerDownloadMemory = new System.Timers.Timer();
             timerDownloadMemory.Elapsed += new ElapsedEventHandler(timerDownloadMemory_Elapsed);
+
+            // Mono's SerialPort never raises DataReceived: there the open port is polled instead.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                timerReceipt = new System.Timers.Timer(10);
+                timerReceipt.AutoReset = false;
+                timerReceipt.Elapsed += new ElapsedEventHandler(timerReceipt_Elapsed);
+            }
+        }
+
+        /// <summary>
+        /// Reads what the port holds, as DataReceived would, then waits for the next poll. A port
+        /// closed under it ends the polling until the next Open.
+        /// </summary>
+        private void timerReceipt_Elapsed(object sender, ElapsedEventArgs e)
+        {
+            try
+            {
+                while (COMport.BytesToRead != 0)
+                {
+                    COMport_DataReceived(COMport, null);
+                }
+            }
+            catch
+            {
+            }
+            if (COMport.IsOpen)
+            {
+                timerReceipt.Start();
+            }
         }
 
         /// <summary>
@@ -137,6 +168,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     COMport.Open();
+                    if (timerReceipt != null) timerReceipt.Start();
                     // The sensor must answer the address request within 200 ms, or
                     // timerConnexion_Elapsed closes the port.
                     timerConnexion.Interval = 200;
@@ -195,6 +227,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         COMport.Open();
+                        if (timerReceipt != null) timerReceipt.Start();
                         timerConnexion.Interval = 200;
                         timerConnexion.Start();
                         connexionMode = 2;

@@ -337,6 +337,10 @@ namespace WindowsFormsApplication1
         /// <param name="e"></param>
         private void Principal_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono saves a setting still at its default value as empty: the units are set first.
+            Properties.Settings.Default.userWindUnit = comboBoxWindUnit.Text;
+            Properties.Settings.Default.userTemperatureUnit = comboBoxTemperatureUnit.Text;
+            Properties.Settings.Default.userPressureUnit = comboBoxPressureUnit.Text;
             // Save -> localisation list
             Properties.Settings.Default.Save();
         }
