@@ -640,8 +640,12 @@ namespace WindowsFormsApplication1
                             }
                             else
                             {
-                                InfosAERO_Window = new InfosAERO(myForm.language, bufferReceipt[3], bufferReceipt[4], bufferReceipt[5], bufferReceipt[6]);
-                                InfosAERO_Window.ShowDialog();
+                                // Shown on the window's thread: under Mono, drawing from two threads at once crashes.
+                                myForm.Invoke((MethodInvoker)delegate
+                                {
+                                    InfosAERO_Window = new InfosAERO(myForm.language, bufferReceipt[3], bufferReceipt[4], bufferReceipt[5], bufferReceipt[6]);
+                                    InfosAERO_Window.ShowDialog();
+                                });
                             }
                             break;
                         }
