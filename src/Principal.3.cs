@@ -611,18 +611,19 @@ public void GraphTemperatureMemory_Trace()
                 
                 // Each of the 32 bytes that start at offset 3 of the reply becomes one char
                 // directly, with no text decoding. The array must therefore hold at least 35
-                // bytes, or the loop throws. Every byte in the field, padding included, ends up in
-                // the combo text.
+                // bytes, or the loop throws. The zero padding after the name is dropped.
                 char[] tab = new char[32];
                 for (int i = 0; i < 32; i++)
                     tab[i] = (char)value[3 + i];
-                comboBoxLocalisation.Text = new string(tab);
+                string name = new string(tab).TrimEnd('\0');
                 // The name is added to the list only when it is not already there. This keeps
                 // repeated reads of the same location from filling the combo with duplicates.
-                if (comboBoxLocalisation.Items.IndexOf(comboBoxLocalisation.Text) == -1 & comboBoxLocalisation.Text != "")
+                // It is selected once listed: the list only shows its own items.
+                if (comboBoxLocalisation.Items.IndexOf(name) == -1 & name != "")
                 {
-                    comboBoxLocalisation.Items.Add(comboBoxLocalisation.Text);
+                    comboBoxLocalisation.Items.Add(name);
                 }
+                comboBoxLocalisation.Text = name;
             }
         }
 
@@ -635,11 +636,12 @@ public void GraphTemperatureMemory_Trace()
             char[] tab = new char[32];
             for (int i = 0; i < 32; i++)
                 tab[i] = (char)value[3 + i];
-            comboBoxLocalisation.Text = new string(tab);
-            if (comboBoxLocalisation.Items.IndexOf(comboBoxLocalisation.Text) == -1 & comboBoxLocalisation.Text != "")
+            string name = new string(tab).TrimEnd('\0');
+            if (comboBoxLocalisation.Items.IndexOf(name) == -1 & name != "")
             {
-                comboBoxLocalisation.Items.Add(comboBoxLocalisation.Text);
+                comboBoxLocalisation.Items.Add(name);
             }
+            comboBoxLocalisation.Text = name;
              
         }
 
