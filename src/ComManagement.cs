@@ -903,11 +903,16 @@ namespace WindowsFormsApplication1
                         counterFrame = 0;
                         counterFrameMemory = 0;
                         counterFrame = 0;
-                        myForm.GraphWindSpeedMemory_Trace();
-                        myForm.GraphWindDirectionMemory_Trace();
-                        myForm.GraphTemperatureMemory_Trace();
-                        myForm.GraphPressureMemory_Trace();
-                        MessageBox.Show(myForm.messageEndOfDownload, myForm.messageTitleEndOfDownload, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        // The charts and the message belong to the window's thread: under Mono,
+                        // drawing from two threads at once hangs.
+                        myForm.Invoke((MethodInvoker)delegate
+                        {
+                            myForm.GraphWindSpeedMemory_Trace();
+                            myForm.GraphWindDirectionMemory_Trace();
+                            myForm.GraphTemperatureMemory_Trace();
+                            myForm.GraphPressureMemory_Trace();
+                            MessageBox.Show(myForm.messageEndOfDownload, myForm.messageTitleEndOfDownload, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        });
                         break;
                     #endregion
                     #region Hour and Date frame
@@ -1042,7 +1047,7 @@ namespace WindowsFormsApplication1
                         fstr.Write("Wind Speed [" + string.Format("{0}", ( myForm.windSpeedUnit)) + "];");
                         measureType[nbrMeasure] = "WindSpeed";
                         nbrMeasure++;
-                        fstr.Write("Wind Speed [" + string.Format("{0}",( myForm.windSpeedUnit)) + "];");
+                        fstr.Write("Wind Speed Max [" + string.Format("{0}",( myForm.windSpeedUnit)) + "];");
                         measureType[nbrMeasure] = "WindSpeedMax";
                         nbrMeasure++;
                     }

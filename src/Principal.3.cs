@@ -126,7 +126,7 @@ namespace WindowsFormsApplication1
             pane.Title.Text = titleWindDirection;
             pane.XAxis.Title.Text = legendTime;
             pane.XAxis.Title.IsVisible = false;
-            pane.YAxis.Title.Text = legendWindDirection + " [" + windSpeedUnit + "]";
+            pane.YAxis.Title.Text = legendWindDirection + " [" + windDirectionUnit + "]";
 
             pane.CurveList.Clear();
             // An empty label leaves this curve without a legend entry.

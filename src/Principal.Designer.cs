@@ -379,7 +379,6 @@ namespace WindowsFormsApplication1 {
 			this.GraphWindSpeedMemory.ScrollMinX = 0D;
 			this.GraphWindSpeedMemory.ScrollMinY = 0D;
 			this.GraphWindSpeedMemory.ScrollMinY2 = 0D;
-			this.toolTip1.SetToolTip(this.GraphWindSpeedMemory, resources.GetString("GraphWindSpeedMemory.ToolTip"));
 			// 
 			// tabPageWindDirectionAV
 			// 
@@ -400,7 +399,6 @@ namespace WindowsFormsApplication1 {
 			this.GraphWindDirectionMemory.ScrollMinX = 0D;
 			this.GraphWindDirectionMemory.ScrollMinY = 0D;
 			this.GraphWindDirectionMemory.ScrollMinY2 = 0D;
-			this.toolTip1.SetToolTip(this.GraphWindDirectionMemory, resources.GetString("GraphWindDirectionMemory.ToolTip"));
 			// 
 			// tabPageTemperatureAV
 			// 
@@ -422,7 +420,6 @@ namespace WindowsFormsApplication1 {
 			this.GraphTemperatureMemory.ScrollMinX = 0D;
 			this.GraphTemperatureMemory.ScrollMinY = 0D;
 			this.GraphTemperatureMemory.ScrollMinY2 = 0D;
-			this.toolTip1.SetToolTip(this.GraphTemperatureMemory, resources.GetString("GraphTemperatureMemory.ToolTip"));
 			// 
 			// tabPagePressureAV
 			// 
@@ -444,7 +441,6 @@ namespace WindowsFormsApplication1 {
 			this.GraphPressureMemory.ScrollMinX = 0D;
 			this.GraphPressureMemory.ScrollMinY = 0D;
 			this.GraphPressureMemory.ScrollMinY2 = 0D;
-			this.toolTip1.SetToolTip(this.GraphPressureMemory, resources.GetString("GraphPressureMemory.ToolTip"));
 			// 
 			// tabPageMeasureDisplay
 			// 
@@ -541,7 +537,6 @@ namespace WindowsFormsApplication1 {
 			this.GraphWindSpeedINST.ScrollMinX = 0D;
 			this.GraphWindSpeedINST.ScrollMinY = 0D;
 			this.GraphWindSpeedINST.ScrollMinY2 = 0D;
-			this.toolTip1.SetToolTip(this.GraphWindSpeedINST, resources.GetString("GraphWindSpeedINST.ToolTip"));
 			// 
 			// tabPageDirectionINST
 			// 
@@ -562,7 +557,6 @@ namespace WindowsFormsApplication1 {
 			this.GraphWindDirectionINST.ScrollMinX = 0D;
 			this.GraphWindDirectionINST.ScrollMinY = 0D;
 			this.GraphWindDirectionINST.ScrollMinY2 = 0D;
-			this.toolTip1.SetToolTip(this.GraphWindDirectionINST, resources.GetString("GraphWindDirectionINST.ToolTip"));
 			// 
 			// tabPageTemperatureINST
 			// 
@@ -583,7 +577,6 @@ namespace WindowsFormsApplication1 {
 			this.GraphTemperatureINST.ScrollMinX = 0D;
 			this.GraphTemperatureINST.ScrollMinY = 0D;
 			this.GraphTemperatureINST.ScrollMinY2 = 0D;
-			this.toolTip1.SetToolTip(this.GraphTemperatureINST, resources.GetString("GraphTemperatureINST.ToolTip"));
 			// 
 			// tabPagePressureINST
 			// 
@@ -604,7 +597,6 @@ namespace WindowsFormsApplication1 {
 			this.GraphPressureINST.ScrollMinX = 0D;
 			this.GraphPressureINST.ScrollMinY = 0D;
 			this.GraphPressureINST.ScrollMinY2 = 0D;
-			this.toolTip1.SetToolTip(this.GraphPressureINST, resources.GetString("GraphPressureINST.ToolTip"));
 			// 
 			// textSpeedMaxINST
 			// 

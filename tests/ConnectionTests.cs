@@ -10,6 +10,8 @@ public class ConnectionTests
     public void StartShowsTheWindowNotConnectedWithTheSavedUnits()
     {
         Session.Setting("userWindUnit", "m/s");
+        Session.Setting("userTemperatureUnit", "K");
+        Session.Setting("userPressureUnit", "psi");
         try
         {
             using (var session = new Session(withSensor: false))
@@ -23,13 +25,15 @@ public class ConnectionTests
                 Assert.Equal(Color.Red, session.Ui(() => session.MenuItem("stateConnectionToolStripMenuItem").BackColor));
                 Assert.Equal("m/s", session.Text("comboBoxWindUnit"));
                 Assert.Equal("m/s", session.Window.windSpeedUnit);
-                Assert.Equal("°C", session.Text("comboBoxTemperatureUnit"));
-                Assert.Equal("hPa", session.Text("comboBoxPressureUnit"));
+                Assert.Equal("K", session.Text("comboBoxTemperatureUnit"));
+                Assert.Equal("psi", session.Text("comboBoxPressureUnit"));
             }
         }
         finally
         {
             Session.Setting("userWindUnit", "km/h");
+            Session.Setting("userTemperatureUnit", "°C");
+            Session.Setting("userPressureUnit", "hPa");
         }
     }
 

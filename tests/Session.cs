@@ -176,6 +176,19 @@ sealed class Session : IDisposable
         return text;
     }
 
+    /// <summary>Waits for the save dialog and saves under the path given, or cancels it when there is none.</summary>
+    public static void SaveAs(string path)
+    {
+        Form dialog = null;
+        Wait.Until(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.IsHandleCreated)) != null, "the save dialog");
+        dialog.BeginInvoke((Action)(() =>
+        {
+            if (path != null)
+                dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            dialog.Controls.OfType<Button>().Single(b => b.Text == (path != null ? "Save" : "Cancel")).PerformClick();
+        }));
+    }
+
     /// <summary>Connect > Manual on the session's port, and waits for the connection sequence to end.</summary>
     public void Connect()
     {
