@@ -362,8 +362,13 @@ public void GraphTemperatureMemory_Trace()
             
             changeLanguage();
         }
+        //Change language to German
         private void allemandToolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            System.Threading.Thread.CurrentThread.CurrentUICulture = GermanCulture;
+            language = System.Threading.Thread.CurrentThread.CurrentUICulture;
+
+            changeLanguage();
         }
         //Change language on all form
         private void changeLanguage()

@@ -104,6 +104,12 @@ sealed class Session : IDisposable
         Window.Invoke(action);
     }
 
+    /// <summary>Runs an action on the window's thread without waiting: it may open a modal dialog.</summary>
+    public void Post(Action action)
+    {
+        Window.BeginInvoke(action);
+    }
+
     public Control Find(string name)
     {
         return Window.Controls.Find(name, true).Single();
