@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using WindowsFormsApplication1;
@@ -12,28 +13,21 @@ public class ConnectionTests
         Session.Setting("userWindUnit", "m/s");
         Session.Setting("userTemperatureUnit", "K");
         Session.Setting("userPressureUnit", "psi");
-        try
+        Session.Setting("MyCombo", new System.Collections.Specialized.StringCollection { "Harbour", "Hill" });
+        using (var session = new Session(withSensor: false))
         {
-            using (var session = new Session(withSensor: false))
-            {
-                Assert.Equal("Wind sensor", session.Ui(() => session.Window.Text));
-                Assert.Equal("Connect", session.Ui(() => session.MenuItem("connectToolStripMenuItem").Text));
-                Assert.Equal("Parameters", session.Ui(() => session.Window.tabPageMeasurePara.Text));
-                Assert.Equal("Graph", session.Ui(() => session.Window.tabPageGraph.Text));
-                Assert.False(session.Ui(() => session.Window.tabControl1.Enabled));
-                Assert.Equal("Not connected", session.Ui(() => session.MenuItem("stateConnectionToolStripMenuItem").Text));
-                Assert.Equal(Color.Red, session.Ui(() => session.MenuItem("stateConnectionToolStripMenuItem").BackColor));
-                Assert.Equal("m/s", session.Text("comboBoxWindUnit"));
-                Assert.Equal("m/s", session.Window.windSpeedUnit);
-                Assert.Equal("K", session.Text("comboBoxTemperatureUnit"));
-                Assert.Equal("psi", session.Text("comboBoxPressureUnit"));
-            }
-        }
-        finally
-        {
-            Session.Setting("userWindUnit", "km/h");
-            Session.Setting("userTemperatureUnit", "°C");
-            Session.Setting("userPressureUnit", "hPa");
+            Assert.Equal("Wind sensor", session.Ui(() => session.Window.Text));
+            Assert.Equal("Connect", session.Ui(() => session.MenuItem("connectToolStripMenuItem").Text));
+            Assert.Equal("Parameters", session.Ui(() => session.Window.tabPageMeasurePara.Text));
+            Assert.Equal("Graph", session.Ui(() => session.Window.tabPageGraph.Text));
+            Assert.False(session.Ui(() => session.Window.tabControl1.Enabled));
+            Assert.Equal("Not connected", session.Ui(() => session.MenuItem("stateConnectionToolStripMenuItem").Text));
+            Assert.Equal(Color.Red, session.Ui(() => session.MenuItem("stateConnectionToolStripMenuItem").BackColor));
+            Assert.Equal("m/s", session.Text("comboBoxWindUnit"));
+            Assert.Equal("m/s", session.Window.windSpeedUnit);
+            Assert.Equal("K", session.Text("comboBoxTemperatureUnit"));
+            Assert.Equal("psi", session.Text("comboBoxPressureUnit"));
+            Assert.Equal(new object[] { "Harbour", "Hill" }, session.Ui(() => session.Window.comboBoxLocalisation.Items.Cast<object>().ToArray()));
         }
     }
 

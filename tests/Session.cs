@@ -79,7 +79,8 @@ sealed class Session : IDisposable
         Assert.True(thread.Join(10000), "the program did not end");
     }
 
-    /// <summary>Closes the dialogs, disconnects as Connect > Disconnect does, and closes the window.</summary>
+    /// <summary>Closes the dialogs, disconnects as Connect > Disconnect does, and closes the window with
+    /// the default units chosen, so that they are saved for the next session.</summary>
     public void Dispose()
     {
         foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !(f is Principal)).ToArray())
@@ -87,7 +88,13 @@ sealed class Session : IDisposable
         Wait.Until(() => Application.OpenForms.Count <= 1, "the dialogs to close");
         if (thread.IsAlive)
         {
-            Ui(() => Clicked(Window, "disconnectToolStripMenuItem"));
+            Ui(() =>
+            {
+                Window.comboBoxWindUnit.SelectedItem = "km/h";
+                Window.comboBoxTemperatureUnit.SelectedItem = "°C";
+                Window.comboBoxPressureUnit.SelectedItem = "hPa";
+                Clicked(Window, "disconnectToolStripMenuItem");
+            });
             Window.BeginInvoke((Action)Window.Close);
             Assert.True(thread.Join(10000), "the program did not end");
         }
