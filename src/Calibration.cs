@@ -96,13 +96,14 @@ namespace WindowsFormsApplication1
         {
             if (myForm.calibrationActiveMeasure)
             {
+                // Leaving the Measure tab first stops its polling, which warns once measuring is off.
+                myForm.tabControl1.SelectedTab = myForm.tabPageMeasurePara;
                 myForm.ComManagement1.stopMeasure();
                 myForm.activateMeasure = false;
                 myForm.btnMeasureActive.BackColor = Color.Red;
                 myForm.btnMeasureActive.BackgroundImage = global::WindowsFormsApplication1.Properties.Resources.playback_play;
                 myForm.labelInfoMeasureInProgress.Text = myForm.noMeasureInProgess;
                 myForm.labelInfoMeasureInProgress.ForeColor = Color.Red;
-                myForm.tabControl1.SelectedTab = myForm.tabPageMeasurePara;
             }
             myForm.calibration = false;
             myForm.calibrationActiveMeasure = false;

@@ -591,11 +591,15 @@ namespace WindowsFormsApplication1
                                         }
                                         else
                                         {
-                                            myForm.activateMeasure = true;
-                                            myForm.btnMeasureActive.BackColor = Color.Green;
-                                            myForm.btnMeasureActive.BackgroundImage = WindowsFormsApplication1.Properties.Resources.playback_stop;
-                                            myForm.labelInfoMeasureInProgress.Text = myForm.measureInProgess;
-                                            myForm.labelInfoMeasureInProgress.ForeColor = Color.Green;
+                                            // On the window's thread, as the other displays of a reply.
+                                            myForm.Invoke((MethodInvoker)delegate
+                                            {
+                                                myForm.activateMeasure = true;
+                                                myForm.btnMeasureActive.BackColor = Color.Green;
+                                                myForm.btnMeasureActive.BackgroundImage = WindowsFormsApplication1.Properties.Resources.playback_stop;
+                                                myForm.labelInfoMeasureInProgress.Text = myForm.measureInProgess;
+                                                myForm.labelInfoMeasureInProgress.ForeColor = Color.Green;
+                                            });
                                         }
                                         break;
                                     }
