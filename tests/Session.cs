@@ -64,12 +64,12 @@ sealed class Session : IDisposable
     {
         // As a new process would, the program starts from the saved settings.
         Settings.GetType().GetMethod("Reload").Invoke(Settings, null);
-        Principal[] before = Application.OpenForms.OfType<Principal>().ToArray();
+        Principal[] before = OpenForms().OfType<Principal>().ToArray();
         MethodInfo entry = typeof(Principal).Assembly.EntryPoint;
         thread = new Thread(() => entry.Invoke(null, null)) { IsBackground = true };
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
-        Wait.Until(() => (Window = Application.OpenForms.OfType<Principal>().FirstOrDefault(f => f.IsHandleCreated && !before.Contains(f))) != null, "the main window");
+        Wait.Until(() => (Window = OpenForms().OfType<Principal>().FirstOrDefault(f => f.IsHandleCreated && !before.Contains(f))) != null, "the main window");
     }
 
     /// <summary>Closes the window as File > Exit does, and waits for the program to end.</summary>
@@ -79,13 +79,28 @@ sealed class Session : IDisposable
         Assert.True(thread.Join(10000), "the program did not end");
     }
 
+    /// <summary>The open forms, read while other threads may open or close one.</summary>
+    static Form[] OpenForms()
+    {
+        while (true)
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().ToArray();
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+    }
+
     /// <summary>Closes the dialogs, disconnects as Connect > Disconnect does, and closes the window with
     /// the default units chosen, so that they are saved for the next session.</summary>
     public void Dispose()
     {
-        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !(f is Principal)).ToArray())
+        foreach (Form form in OpenForms().Where(f => !(f is Principal)).ToArray())
             form.BeginInvoke((Action)form.Close);
-        Wait.Until(() => Application.OpenForms.Count <= 1, "the dialogs to close");
+        Wait.Until(() => OpenForms().Length <= 1, "the dialogs to close");
         if (thread.IsAlive)
         {
             Ui(() =>
@@ -168,7 +183,7 @@ sealed class Session : IDisposable
     public T Dialog<T>() where T : Form
     {
         T dialog = null;
-        Wait.Until(() => (dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null, typeof(T).Name);
+        Wait.Until(() => (dialog = OpenForms().OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null, typeof(T).Name);
         return dialog;
     }
 
@@ -182,7 +197,7 @@ sealed class Session : IDisposable
     public static string Message(string button = "OK")
     {
         Form box = null;
-        Wait.Until(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated)) != null, "a message box");
+        Wait.Until(() => (box = OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated)) != null, "a message box");
         string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
         box.Invoke((Action)(() => box.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == button).PerformClick()));
         Wait.Until(() => box.IsDisposed || !box.Visible, "the message box to close");
@@ -193,7 +208,7 @@ sealed class Session : IDisposable
     public static void SaveAs(string path)
     {
         Form dialog = null;
-        Wait.Until(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.IsHandleCreated)) != null, "the save dialog");
+        Wait.Until(() => (dialog = OpenForms().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.IsHandleCreated)) != null, "the save dialog");
         dialog.BeginInvoke((Action)(() =>
         {
             if (path != null)
