@@ -388,6 +388,12 @@ public void GraphTemperatureMemory_Trace()
             disconnectToolStripMenuItem.Text = resourceManager.GetString("disconnectToolStripMenuItem.Text");
             resetToolStripMenuItem.Text = resourceManager.GetString("resetToolStripMenuItem.Text");
             softwareResetToolStripMenuItem.Text = resourceManager.GetString("softwareResetToolStripMenuItem.Text");
+            factoryResetToolStripMenuItem.Text = resourceManager.GetString("factoryResetToolStripMenuItem.Text");
+            calibrationToolStripMenuItem.Text = resourceManager.GetString("calibrationToolStripMenuItem.Text");
+            sensorCalibrationToolStripMenuItem.Text = resourceManager.GetString("sensorCalibrationToolStripMenuItem.Text");
+            helpToolStripMenuItem.Text = resourceManager.GetString("helpToolStripMenuItem.Text");
+            aEROSensorToolStripMenuItem.Text = resourceManager.GetString("aEROSensorToolStripMenuItem.Text");
+            helpToolStripMenuItem1.Text = resourceManager.GetString("helpToolStripMenuItem1.Text");
             
             // These cached strings are used later whenever the connection label changes. They must
             // be reloaded here, or the label would switch back to the old language on the next
@@ -415,6 +421,8 @@ public void GraphTemperatureMemory_Trace()
             btnUpdateInfos.Text = resourceManager.GetString("btnUpdateInfos.Text");
 
             groupBoxDateAndHour.Text = resourceManager.GetString("groupBoxDateAndHour.Text");
+            labelTimeDisplay.Text = resourceManager.GetString("labelTimeDisplay.Text");
+            labelDateDisplay.Text = resourceManager.GetString("labelDateDisplay.Text");
             btnUpdateHourAndDate.Text = resourceManager.GetString("btnUpdateHourAndDate.Text");
 
             groupBoxMeasure.Text = resourceManager.GetString("groupBoxMeasure.Text");
