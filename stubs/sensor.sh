@@ -1,16 +1,16 @@
 #!/bin/bash
 # Starts the sensor stand-in (the sensor is a device, not rebuilt): builds the pty shim and the
-# stand-in when they are missing, makes a pty pair with socat, links the program's end as the
-# port given (default /dev/ttyUSB0, where SerialPort.GetPortNames finds it) and runs the
+# stand-in when they are missing or older than their sources, makes a pty pair with socat,
+# links the program's end as the port given (default /dev/ttyUSB0, where SerialPort.GetPortNames finds it) and runs the
 # stand-in on the other end, its memory preloaded with the records given (default 2500).
 # "sensor.sh --build" only builds. The program must then run with LD_PRELOAD=stubs/bin/ptyshim.so.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 mkdir -p "$here/bin"
-if [ ! -f "$here/bin/ptyshim.so" ]; then
+if [ ! "$here/bin/ptyshim.so" -nt "$here/ptyshim.c" ]; then
     gcc -shared -fPIC -O2 -o "$here/bin/ptyshim.so" "$here/ptyshim.c" -ldl
 fi
-if [ ! -f "$here/bin/SensorStandIn.exe" ]; then
+if [ ! "$here/bin/SensorStandIn.exe" -nt "$here/SensorStandIn/Program.cs" ]; then
     dotnet build -c Release -o "$here/bin" "$here/SensorStandIn/SensorStandIn.csproj" >/dev/null
 fi
 [ "$1" = "--build" ] && exit 0
