@@ -565,7 +565,8 @@ namespace WindowsFormsApplication1
                     myForm.AfficheConsole(string.Format("CRC ERROR\n"));
                 }
             }
-            else if (bufferReceipt[0] != sensorAddress)
+            // The address reply comes from the sensor's own address, not yet known.
+            else if (bufferReceipt[0] != sensorAddress && bufferReceipt[1] != 0x61)
             {
                 myForm.AfficheConsole(string.Format("ADDRESS ERROR\n"));
             }

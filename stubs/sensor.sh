@@ -2,7 +2,8 @@
 # Starts the sensor stand-in (the sensor is a device, not rebuilt): builds the pty shim and the
 # stand-in when they are missing or older than their sources, makes a pty pair with socat,
 # links the program's end as the port given (default /dev/ttyUSB0, where SerialPort.GetPortNames finds it) and runs the
-# stand-in on the other end, its memory preloaded with the records given (default 2500).
+# stand-in on the other end, its memory preloaded with the records given (default 2500); more
+# arguments go on to the stand-in (its address).
 # "sensor.sh --build" only builds. The program must then run with LD_PRELOAD=stubs/bin/ptyshim.so.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
@@ -20,4 +21,4 @@ socat pty,raw,echo=0,link="$port" pty,raw,echo=0,link="$end" &
 socat_pid=$!
 trap 'kill $socat_pid 2>/dev/null' EXIT
 while [ ! -e "$end" ] || [ ! -e "$port" ]; do sleep 0.1; done
-mono "$here/bin/SensorStandIn.exe" "$end" "${2:-2500}"
+mono "$here/bin/SensorStandIn.exe" "$end" "${2:-2500}" "${@:3}"

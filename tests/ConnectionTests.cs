@@ -34,9 +34,11 @@ public class ConnectionTests
     [Fact]
     public void ManualConnectionShowsTheSensorsValues()
     {
-        using (var session = new Session(records: 25))
+        // a sensor whose address is not the default one: its address reply tells it
+        using (var session = new Session(records: 25, sensorArguments: "12"))
         {
             session.Connect();
+            Assert.Equal(0x12, session.Window.ComManagement1.sensorAddress);
             Assert.Equal("Connected", session.Ui(() => session.MenuItem("stateConnectionToolStripMenuItem").Text));
             Assert.Equal(Color.Green, session.Ui(() => session.MenuItem("stateConnectionToolStripMenuItem").BackColor));
             Assert.Equal("60", session.Text("textTempsAV"));

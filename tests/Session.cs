@@ -29,11 +29,12 @@ sealed class Session : IDisposable
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "wfa1-tests-" + Process.GetCurrentProcess().Id));
     }
 
-    public Session(int records = 0, bool withSensor = true, string port = null)
+    /// <param name="sensorArguments">more arguments of the stand-in: its address</param>
+    public Session(int records = 0, bool withSensor = true, string port = null, string sensorArguments = "")
     {
         Port = port ?? "/tmp/wfa1-test-" + Process.GetCurrentProcess().Id + "-" + Interlocked.Increment(ref count);
         if (withSensor)
-            StartSensor(records);
+            StartSensor(records, sensorArguments);
         StartProgram();
     }
 
@@ -45,9 +46,9 @@ sealed class Session : IDisposable
         return dir;
     }
 
-    void StartSensor(int records)
+    void StartSensor(int records, string sensorArguments)
     {
-        var info = new ProcessStartInfo("setsid", string.Format("bash {0}/stubs/sensor.sh {1} {2}", Root, Port, records))
+        var info = new ProcessStartInfo("setsid", string.Format("bash {0}/stubs/sensor.sh {1} {2} {3}", Root, Port, records, sensorArguments))
         { UseShellExecute = false, RedirectStandardOutput = true };
         sensor = Process.Start(info);
         Assert.StartsWith("Sensor stand-in listening", sensor.StandardOutput.ReadLine());
