@@ -638,7 +638,7 @@ namespace WindowsFormsApplication1
             int hour = 0;
             int day = 1;
 
-            if (this.textTempsAVNew.Text != "")     // textbox AV not empty
+            if (int.TryParse(this.textTempsAVNew.Text, out _))     // textbox AV holds a number
             {
                 if (int.Parse(this.textTempsAVNew.Text) <= 7200) // Protect -> AV !> 7200
                 {

@@ -20,6 +20,11 @@ public class ParameterTests
             session.Click("btnUpdateInfos");
             Assert.Equal("Missing parameters", Session.Message());
 
+            session.Ui(() => session.Find("textTempsAVNew").Text = "12a");
+            Assert.Equal("Average every : x[s]", session.Text("labelNewAV"));
+            session.Click("btnUpdateInfos");
+            Assert.Equal("Missing parameters", Session.Message());
+
             session.Ui(() => session.Find("textTempsAVNew").Text = "120");
             session.Click("btnUpdateInfos");
             Wait.Until(() => session.Text("textTempsAV") == "120", "the sensor's averaging count");
