@@ -400,12 +400,22 @@ namespace WindowsFormsApplication1
                     COMport.Read(bufferReceipt, 3, lengthFrame + 1);
 
                     // Copies header, payload and CRC (lengthFrame + 4 bytes) into the next slot of
-                    // the batch so saveDataInFile can walk the whole batch later.
-                    for (int i = 0; i < lengthFrame + 4; i++)
+                    // the batch so saveDataInFile can walk the whole batch later. A frame that
+                    // fails its CRC is counted and not stored, as in the loop below.
+                    CRCbyteCalculated = crcGenerator(bufferReceipt, (byte)(lengthFrame + 3));
+                    CRCbyte = bufferReceipt[3 + lengthFrame];
+                    if (CRCbyteCalculated != CRCbyte)
                     {
+                        counterCRCError++;
+                    }
+                    else
+                    {
+                        for (int i = 0; i < lengthFrame + 4; i++)
+                        {
 
-                        bufferReceiptMemory[counterFrame, i] = bufferReceipt[i];
+                            bufferReceiptMemory[counterFrame, i] = bufferReceipt[i];
 
+                        }
                     }
 
                     // Post-increment: compares the slot count before this frame was counted.
@@ -552,18 +562,11 @@ namespace WindowsFormsApplication1
             CRCbyte = bufferReceipt[3 + lengthFrame];
 
 
-            if (CRCbyteCalculated != CRCbyte)
+            // A memory-load frame's CRC error was counted as the batch was read, so that batch
+            // gets its NACK below instead of a console message.
+            if (CRCbyteCalculated != CRCbyte && bufferReceipt[1] != 0x66)
             {
-                // For memory-load frames the error is only counted, so the batch gets a NACK below
-                // instead of a console message.
-                if (bufferReceipt[1] == 0x66)
-                {
-                    counterCRCError++;
-                }
-                else
-                {
-                    myForm.AfficheConsole(string.Format("CRC ERROR\n"));
-                }
+                myForm.AfficheConsole(string.Format("CRC ERROR\n"));
             }
             // The address reply comes from the sensor's own address, not yet known.
             else if (bufferReceipt[0] != sensorAddress && bufferReceipt[1] != 0x61)
@@ -862,15 +865,15 @@ namespace WindowsFormsApplication1
                         {
                             saveDataInFile();
                             createAck(1);
+                            // Progress moves by one full batch, and only for a batch taken.
+                            counterLevelLoad += MAX_FRAME_SENT_BEFORE_ACK;
                         }
                         counterCRCError = 0;
                         counterFrame = 0;
                         counterFrameMemory = 0;
                         counterFrame = 0;
-                        // Progress moves by one full batch. Once it passes the reported memory
-                        // address, the address is raised to match so the progress bar never goes
-                        // beyond 100 %.
-                        counterLevelLoad += MAX_FRAME_SENT_BEFORE_ACK;
+                        // Once progress passes the reported memory address, the address is raised
+                        // to match so the progress bar never goes beyond 100 %.
                         if (counterLevelLoad > addressMemory)
                         {
                             myForm.AfficheLoadMemoryWS(counterLevelLoad, counterLevelLoad);
@@ -899,25 +902,27 @@ namespace WindowsFormsApplication1
                             createAck(1);
 
                             myForm.AfficheLoadMemoryWS(addressMemory, addressMemory);
-                        }
 
-                        // Restarts the periodic info polling once the download is finished.
-                        myForm.timerInfo.Start();
+                            // Restarts the periodic info polling once the download is finished; a
+                            // refused last batch comes again first.
+                            myForm.timerInfo.Start();
+
+                            // The charts and the message belong to the window's thread: under Mono,
+                            // drawing from two threads at once hangs.
+                            myForm.Invoke((MethodInvoker)delegate
+                            {
+                                myForm.GraphWindSpeedMemory_Trace();
+                                myForm.GraphWindDirectionMemory_Trace();
+                                myForm.GraphTemperatureMemory_Trace();
+                                myForm.GraphPressureMemory_Trace();
+                                MessageBox.Show(myForm.messageEndOfDownload, myForm.messageTitleEndOfDownload, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            });
+                        }
 
                         counterCRCError = 0;
                         counterFrame = 0;
                         counterFrameMemory = 0;
                         counterFrame = 0;
-                        // The charts and the message belong to the window's thread: under Mono,
-                        // drawing from two threads at once hangs.
-                        myForm.Invoke((MethodInvoker)delegate
-                        {
-                            myForm.GraphWindSpeedMemory_Trace();
-                            myForm.GraphWindDirectionMemory_Trace();
-                            myForm.GraphTemperatureMemory_Trace();
-                            myForm.GraphPressureMemory_Trace();
-                            MessageBox.Show(myForm.messageEndOfDownload, myForm.messageTitleEndOfDownload, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        });
                         break;
                     #endregion
                     #region Hour and Date frame

@@ -3,7 +3,7 @@
 # stand-in when they are missing or older than their sources, makes a pty pair with socat,
 # links the program's end as the port given (default /dev/ttyUSB0, where SerialPort.GetPortNames finds it) and runs the
 # stand-in on the other end, its memory preloaded with the records given (default 2500); more
-# arguments go on to the stand-in (its address).
+# arguments go on to the stand-in (its address, and memory frames to corrupt once).
 # "sensor.sh --build" only builds. The program must then run with LD_PRELOAD=stubs/bin/ptyshim.so.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)

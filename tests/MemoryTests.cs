@@ -18,7 +18,9 @@ public class MemoryTests
     public void DownloadWritesEveryRecordInTheChosenUnitsAndDrawsTheCharts()
     {
         string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
-        using (var session = new Session(records: 2500))
+        // three memory frames come the first time with a changed byte: the first of a batch, the
+        // last of a full batch and the last of all
+        using (var session = new Session(records: 2500, sensorArguments: "47 0,199,249"))
         {
             session.Connect();
             session.Ui(() =>
@@ -29,8 +31,8 @@ public class MemoryTests
             });
             session.Click("btnLoadMemory");
             Session.SaveAs(file);
+            Wait.Until(() => session.Text("labelLoadMemoryPage") == "250 / 250", "the download", 30000);
             Assert.Equal("Download done with success!", Session.Message());
-            Assert.Equal("250 / 250", session.Text("labelLoadMemoryPage"));
             Assert.Equal("Level of download:100 %", session.Text("labelLoadMemory"));
 
             string[] lines = File.ReadAllLines(file);

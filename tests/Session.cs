@@ -29,7 +29,7 @@ sealed class Session : IDisposable
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "wfa1-tests-" + Process.GetCurrentProcess().Id));
     }
 
-    /// <param name="sensorArguments">more arguments of the stand-in: its address</param>
+    /// <param name="sensorArguments">more arguments of the stand-in: its address, and memory frames to corrupt once</param>
     public Session(int records = 0, bool withSensor = true, string port = null, string sensorArguments = "")
     {
         Port = port ?? "/tmp/wfa1-test-" + Process.GetCurrentProcess().Id + "-" + Interlocked.Increment(ref count);
