@@ -342,8 +342,9 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Starts a memory download by sending a NACK with counters cleared. createAck echoes
-        /// bufferReceipt[1] as the command being answered.
+        /// Refuses a batch that failed to be read or written by sending a NACK with counters
+        /// cleared, so the sensor sends it again. createAck echoes bufferReceipt[1] as the command
+        /// being answered.
         /// </summary>
         private void timerDownloadMemory_Elapsed(object sender, ElapsedEventArgs e)
         {
@@ -492,6 +493,8 @@ namespace WindowsFormsApplication1
                 catch
                 {
                     myForm.AfficheConsole("TimeoutException");
+                    // The batch is refused with its counters cleared, so the sensor sends it again.
+                    timerDownloadMemory.Start();
                 }
             }
             else
@@ -1023,206 +1026,212 @@ namespace WindowsFormsApplication1
         {
             double data = 0;
             fstr = fi.AppendText();
-
-            for (int i = 0; i < counterFrame; i++)
+            // Closed even when the batch fails to be written, so the next append can open the file.
+            try
             {
-                // Seconds between rows = sampling × averaging count / 2. Example: 4 × 30 / 2 = 60
-                // s.
-                timeAverage = (bufferReceiptMemory[i, 3]) * (bufferReceiptMemory[i, 4] + (bufferReceiptMemory[i, 5] << 8)) / 2.0;
-
-                if (firstAccesToFile)
+                for (int i = 0; i < counterFrame; i++)
                 {
-                    nbrMeasure = 0;
-
-                    measure[0] = bufferReceiptMemory[i, 8];
-                    measure[1] = bufferReceiptMemory[i, 9];
-                    measure[2] = bufferReceiptMemory[i, 10];
-                    measure[3] = bufferReceiptMemory[i, 11];
-                    dt_WSMemory = myForm.getDate(measure);
-                    fstr.@WriteLine("Date;"+ dt_WSMemory.ToShortDateString() + ";" + "Time;" + dt_WSMemory.ToLongTimeString());
-                    fstr.@WriteLine("WindSensor Address; " + string.Format("0x{0:x2}",bufferReceiptMemory[i, 0]));
-                    fstr.@WriteLine("Sampling time; " + string.Format("{0} [s]", bufferReceiptMemory[i, 3] * 0.5 ));
+                    // Seconds between rows = sampling × averaging count / 2. Example: 4 × 30 / 2 = 60
+                    // s.
                     timeAverage = (bufferReceiptMemory[i, 3]) * (bufferReceiptMemory[i, 4] + (bufferReceiptMemory[i, 5] << 8)) / 2.0;
-                    fstr.@WriteLine("Average time; " + string.Format("{0} [s]", bufferReceiptMemory[i, 3] * (bufferReceiptMemory[i, 4] + (bufferReceiptMemory[i, 5] << 8)) / 2));
-                    fstr.@WriteLine("Propeller factor; " + string.Format("{0}",( ((double)bufferReceiptMemory[i, 6] + (double)(bufferReceiptMemory[i, 7] << 8)) / 100)));
-                    fstr.@WriteLine("Localization; " + string.Format("{0}",(myForm.comboBoxLocalisation.Text)));
-                    fstr.@Write("Date;");
-                    fstr.Write("Hour;");
 
-                    // The flags set the column order, and measureType keeps that order for the
-                    // values that follow. Bit 0 adds speed and max speed, bit 1 or bit 4 adds
-                    // direction, bit 2 adds temperature and humidity, bit 3 adds pressure.
-                    if ((bufferReceiptMemory[i, 12] & 1) == 1)
+                    if (firstAccesToFile)
                     {
-                        fstr.Write("Wind Speed [" + string.Format("{0}", ( myForm.windSpeedUnit)) + "];");
-                        measureType[nbrMeasure] = "WindSpeed";
-                        nbrMeasure++;
-                        fstr.Write("Wind Speed Max [" + string.Format("{0}",( myForm.windSpeedUnit)) + "];");
-                        measureType[nbrMeasure] = "WindSpeedMax";
-                        nbrMeasure++;
-                    }
-                    if (((bufferReceiptMemory[i, 12] & 2) >> 1) == 1 | ((bufferReceiptMemory[i, 12] & 16) >> 4) == 1)
-                    {
-                        fstr.Write("Wind Direction [deg];");
-                        measureType[nbrMeasure] = "WindDirection";
-                        nbrMeasure++;
-                    }
-                    if (((bufferReceiptMemory[i, 12] & 4) >> 2) == 1)
-                    {
-                        if (myForm.temperatureUnit == "K")
+                        nbrMeasure = 0;
+
+                        measure[0] = bufferReceiptMemory[i, 8];
+                        measure[1] = bufferReceiptMemory[i, 9];
+                        measure[2] = bufferReceiptMemory[i, 10];
+                        measure[3] = bufferReceiptMemory[i, 11];
+                        dt_WSMemory = myForm.getDate(measure);
+                        fstr.@WriteLine("Date;"+ dt_WSMemory.ToShortDateString() + ";" + "Time;" + dt_WSMemory.ToLongTimeString());
+                        fstr.@WriteLine("WindSensor Address; " + string.Format("0x{0:x2}",bufferReceiptMemory[i, 0]));
+                        fstr.@WriteLine("Sampling time; " + string.Format("{0} [s]", bufferReceiptMemory[i, 3] * 0.5 ));
+                        timeAverage = (bufferReceiptMemory[i, 3]) * (bufferReceiptMemory[i, 4] + (bufferReceiptMemory[i, 5] << 8)) / 2.0;
+                        fstr.@WriteLine("Average time; " + string.Format("{0} [s]", bufferReceiptMemory[i, 3] * (bufferReceiptMemory[i, 4] + (bufferReceiptMemory[i, 5] << 8)) / 2.0));
+                        fstr.@WriteLine("Propeller factor; " + string.Format("{0}",( ((double)bufferReceiptMemory[i, 6] + (double)(bufferReceiptMemory[i, 7] << 8)) / 100)));
+                        fstr.@WriteLine("Localization; " + string.Format("{0}",(myForm.comboBoxLocalisation.Text)));
+                        fstr.@Write("Date;");
+                        fstr.Write("Hour;");
+
+                        // The flags set the column order, and measureType keeps that order for the
+                        // values that follow. Bit 0 adds speed and max speed, bit 1 or bit 4 adds
+                        // direction, bit 2 adds temperature and humidity, bit 3 adds pressure.
+                        if ((bufferReceiptMemory[i, 12] & 1) == 1)
                         {
-                            fstr.Write("Temperature [" + string.Format("{0}",( myForm.temperatureUnit )) + "];");
+                            fstr.Write("Wind Speed [" + string.Format("{0}", ( myForm.windSpeedUnit)) + "];");
+                            measureType[nbrMeasure] = "WindSpeed";
+                            nbrMeasure++;
+                            fstr.Write("Wind Speed Max [" + string.Format("{0}",( myForm.windSpeedUnit)) + "];");
+                            measureType[nbrMeasure] = "WindSpeedMax";
+                            nbrMeasure++;
                         }
-                        else
+                        if (((bufferReceiptMemory[i, 12] & 2) >> 1) == 1 | ((bufferReceiptMemory[i, 12] & 16) >> 4) == 1)
                         {
-                            if (myForm.temperatureUnit == "°C")
+                            fstr.Write("Wind Direction [deg];");
+                            measureType[nbrMeasure] = "WindDirection";
+                            nbrMeasure++;
+                        }
+                        if (((bufferReceiptMemory[i, 12] & 4) >> 2) == 1)
+                        {
+                            if (myForm.temperatureUnit == "K")
                             {
-                                fstr.Write("Temperature [degC];");
+                                fstr.Write("Temperature [" + string.Format("{0}",( myForm.temperatureUnit )) + "];");
                             }
                             else
                             {
-                                fstr.Write("Temperature [degF];");
+                                if (myForm.temperatureUnit == "°C")
+                                {
+                                    fstr.Write("Temperature [degC];");
+                                }
+                                else
+                                {
+                                    fstr.Write("Temperature [degF];");
+                                }
                             }
+                            measureType[nbrMeasure] = "Temperature";
+                            nbrMeasure++;
+                            fstr.Write("Humidity [%];");
+                            measureType[nbrMeasure] = "Humidity";
+                            nbrMeasure++;
                         }
-                        measureType[nbrMeasure] = "Temperature";
-                        nbrMeasure++;
-                        fstr.Write("Humidity [%];");
-                        measureType[nbrMeasure] = "Humidity";
-                        nbrMeasure++;
+                        if (((bufferReceiptMemory[i, 12] & 8) >> 3) == 1)
+                        {
+                            fstr.Write("Pressure [" + string.Format("{0}",(myForm.pressureUnit)) + "];");
+                            measureType[nbrMeasure] = "Pressure";
+                            nbrMeasure++;
+                        }
+
+                        fstr.WriteLine("");
+                        firstAccesToFile = false;
+                        counterData = 0;
+                        myForm.WindSpeedMemory.Clear();
+                        myForm.WindSpeedMaxMemory.Clear();
+                        myForm.counterWindSpeedMemory = 0;
+
+                        myForm.WindDirectionMemory.Clear();
+                        myForm.counterWindDirectionMemory = 0;
+
+                        myForm.TemperatureMemory.Clear();
+                        myForm.counterTemperatureMemory = 0;
+
+                        myForm.HumidityMemory.Clear();
+                        myForm.counterHumidityMemory = 0;
+
+                        myForm.PressureMemory.Clear();
+                        myForm.counterPressureMemory = 0;
                     }
-                    if (((bufferReceiptMemory[i, 12] & 8) >> 3) == 1)
+                    else
                     {
-                        fstr.Write("Pressure [" + string.Format("{0}",(myForm.pressureUnit)) + "];");
-                        measureType[nbrMeasure] = "Pressure";
-                        nbrMeasure++;
+                        measure[0] = bufferReceiptMemory[i, 8];
+                        measure[1] = bufferReceiptMemory[i, 9];
+                        measure[2] = bufferReceiptMemory[i, 10];
+                        measure[3] = bufferReceiptMemory[i, 11];
+                        dt_WSMemory = myForm.getDate(measure);
                     }
-
-                    fstr.WriteLine("");
-                    firstAccesToFile = false;
-                    counterData = 0;
-                    myForm.WindSpeedMemory.Clear();
-                    myForm.WindSpeedMaxMemory.Clear();
-                    myForm.counterWindSpeedMemory = 0;
-
-                    myForm.WindDirectionMemory.Clear();
-                    myForm.counterWindDirectionMemory = 0;
-
-                    myForm.TemperatureMemory.Clear();
-                    myForm.counterTemperatureMemory = 0;
-
-                    myForm.HumidityMemory.Clear();
-                    myForm.counterHumidityMemory = 0;
-
-                    myForm.PressureMemory.Clear();
-                    myForm.counterPressureMemory = 0;
-                }
-                else
-                {
-                    measure[0] = bufferReceiptMemory[i, 8];
-                    measure[1] = bufferReceiptMemory[i, 9];
-                    measure[2] = bufferReceiptMemory[i, 10];
-                    measure[3] = bufferReceiptMemory[i, 11];
-                    dt_WSMemory = myForm.getDate(measure);
-                }
-                // Byte 2 counts the float samples in this frame. measureCpt is a field, so a row
-                // split across frames or batches goes on where it stopped.
-                for (int k = 0; k < bufferReceiptMemory[i, 2]; k++)
-                {
-
-                    if (measureCpt == 0)
+                    // Byte 2 counts the float samples in this frame. measureCpt is a field, so a row
+                    // split across frames or batches goes on where it stopped.
+                    for (int k = 0; k < bufferReceiptMemory[i, 2]; k++)
                     {
-                        fstr.Write(dt_WSMemory.ToShortDateString()+ ";");
-                        fstr.Write(dt_WSMemory.ToLongTimeString()+ ";");
-                    }
-                    measure[0] = bufferReceiptMemory[i, 4 * k + 15];
-                    measure[1] = bufferReceiptMemory[i, 4 * k + 1 + 15];
-                    measure[2] = bufferReceiptMemory[i, 4 * k + 2 + 15];
-                    measure[3] = bufferReceiptMemory[i, 4 * k + 3 + 15];
-                    // Little-endian float as stored by the sensor, read in the same byte order.
-                    data = System.BitConverter.ToSingle(measure, 0);
 
-                    switch (measureType[measureCpt])
-                    {
-                        case "WindSpeed":
-                            {
-                                switch (myForm.windSpeedUnit)
+                        if (measureCpt == 0)
+                        {
+                            fstr.Write(dt_WSMemory.ToShortDateString()+ ";");
+                            fstr.Write(dt_WSMemory.ToLongTimeString()+ ";");
+                        }
+                        measure[0] = bufferReceiptMemory[i, 4 * k + 15];
+                        measure[1] = bufferReceiptMemory[i, 4 * k + 1 + 15];
+                        measure[2] = bufferReceiptMemory[i, 4 * k + 2 + 15];
+                        measure[3] = bufferReceiptMemory[i, 4 * k + 3 + 15];
+                        // Little-endian float as stored by the sensor, read in the same byte order.
+                        data = System.BitConverter.ToSingle(measure, 0);
+
+                        switch (measureType[measureCpt])
+                        {
+                            case "WindSpeed":
                                 {
-                                    case "":
-                                    case "km/h": { break; }
-                                    case "m/s": { data = data / 3.6; break; }
-                                    case "mph": { data = data * 0.62137; break; }
-                                    case "fps": { data = data * 0.91134; break; }
-                                    case "knots": { data = data * 0.53996; break; }
+                                    switch (myForm.windSpeedUnit)
+                                    {
+                                        case "":
+                                        case "km/h": { break; }
+                                        case "m/s": { data = data / 3.6; break; }
+                                        case "mph": { data = data * 0.62137; break; }
+                                        case "fps": { data = data * 0.91134; break; }
+                                        case "knots": { data = data * 0.53996; break; }
+                                    }
+                                    myForm.WindSpeedMemory.Add(dt_WSMemory.ToOADate(), data);
+                                    break;
                                 }
-                                myForm.WindSpeedMemory.Add(dt_WSMemory.ToOADate(), data);
-                                break;
-                            }
-                        case "WindSpeedMax":
-                            {
-                                switch (myForm.windSpeedUnit)
+                            case "WindSpeedMax":
                                 {
-                                    case "":
-                                    case "km/h": { break; }
-                                    case "m/s": { data = data / 3.6; break; }
-                                    case "mph": { data = data * 0.62137; break; }
-                                    case "fps": { data = data * 0.91134; break; }
-                                    case "knots": { data = data * 0.53996; break; }
+                                    switch (myForm.windSpeedUnit)
+                                    {
+                                        case "":
+                                        case "km/h": { break; }
+                                        case "m/s": { data = data / 3.6; break; }
+                                        case "mph": { data = data * 0.62137; break; }
+                                        case "fps": { data = data * 0.91134; break; }
+                                        case "knots": { data = data * 0.53996; break; }
+                                    }
+                                    myForm.WindSpeedMaxMemory.Add(dt_WSMemory.ToOADate(), data);
+                                    break;
                                 }
-                                myForm.WindSpeedMaxMemory.Add(dt_WSMemory.ToOADate(), data);
+                            case "WindDirection":
+                                    myForm.WindDirectionMemory.Add(dt_WSMemory.ToOADate(), data);
                                 break;
-                            }
-                        case "WindDirection":
-                                myForm.WindDirectionMemory.Add(dt_WSMemory.ToOADate(), data);
-                            break;
-                        case "Temperature":
-                            {
-                                switch (myForm.temperatureUnit)
+                            case "Temperature":
                                 {
-                                    case "":
-                                    case "°C": { break; }
-                                    case "°F": { data = data * (9.0 / 5) + 32; break; }
-                                    case "K": { data = data + 273.15; break; }
+                                    switch (myForm.temperatureUnit)
+                                    {
+                                        case "":
+                                        case "°C": { break; }
+                                        case "°F": { data = data * (9.0 / 5) + 32; break; }
+                                        case "K": { data = data + 273.15; break; }
+                                    }
+                                    myForm.TemperatureMemory.Add(dt_WSMemory.ToOADate(), data);
+                                    break;
                                 }
-                                myForm.TemperatureMemory.Add(dt_WSMemory.ToOADate(), data);
+                            case "Humidity":
+                                    myForm.HumidityMemory.Add(dt_WSMemory.ToOADate(), data);
                                 break;
-                            }
-                        case "Humidity":
-                                myForm.HumidityMemory.Add(dt_WSMemory.ToOADate(), data);
-                            break;
-                        case "Pressure":
-                            {
-                                switch (myForm.pressureUnit)
+                            case "Pressure":
                                 {
-                                    case "":
-                                    case "hPa": { break; }
-                                    case "Pa": { data = data * 100; break; }
-                                    case "bar": { data = data * 0.001; break; }
-                                    case "atm": { data = data / 1013.25; break; }
-                                    case "psi": { data = data / 68.95; break; }
-                                    case "mmHg": { data = data / 1.33; break; }
+                                    switch (myForm.pressureUnit)
+                                    {
+                                        case "":
+                                        case "hPa": { break; }
+                                        case "Pa": { data = data * 100; break; }
+                                        case "bar": { data = data * 0.001; break; }
+                                        case "atm": { data = data / 1013.25; break; }
+                                        case "psi": { data = data / 68.95; break; }
+                                        case "mmHg": { data = data / 1.33; break; }
+                                    }
+                                    // Stored pressure is in tenths, so it is divided by 10 after the
+                                    // unit conversion.
+                                    data = data / 10;
+                                    myForm.PressureMemory.Add(dt_WSMemory.ToOADate(), data);
+                                    break;
                                 }
-                                // Stored pressure is in tenths, so it is divided by 10 after the
-                                // unit conversion.
-                                data = data / 10;
-                                myForm.PressureMemory.Add(dt_WSMemory.ToOADate(), data);
-                                break;
-                            }
-                    }
+                        }
                     
 
-                    fstr.Write("{0:0.####};",data);
+                        fstr.Write("{0:0.####};",data);
 
-                    // After the last column the row ends, and the timestamp moves on by one
-                    // averaging period for the next row.
-                    if (measureCpt++ == (nbrMeasure-1))
-                    {
-                        fstr.WriteLine("");
-                        measureCpt = 0;
-                        dt_WSMemory = dt_WSMemory.AddSeconds(timeAverage);
+                        // After the last column the row ends, and the timestamp moves on by one
+                        // averaging period for the next row.
+                        if (measureCpt++ == (nbrMeasure-1))
+                        {
+                            fstr.WriteLine("");
+                            measureCpt = 0;
+                            dt_WSMemory = dt_WSMemory.AddSeconds(timeAverage);
+                        }
                     }
                 }
             }
-            fstr.Close();
+            finally
+            {
+                fstr.Close();
+            }
         }
 
         /// <summary>

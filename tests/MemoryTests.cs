@@ -100,6 +100,29 @@ public class MemoryTests
     }
 
     [Fact]
+    public void ABatchThatCannotBeWrittenIsRefusedUntilItCanBe()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()), file = Path.Combine(folder, "memory.csv");
+        Directory.CreateDirectory(folder);
+        using (var session = new Session(records: 2000))
+        {
+            session.Connect();
+            session.Click("btnLoadMemory");
+            Session.SaveAs(file);
+            Wait.Until(() => session.Text("labelLoadMemoryPage") == "100 / 200", "the first batch");
+
+            // the file's folder is gone while the second batch comes, and back after some tries
+            Directory.Delete(folder, true);
+            System.Threading.Thread.Sleep(4000);
+            Assert.Equal("100 / 200", session.Text("labelLoadMemoryPage"));
+            Directory.CreateDirectory(folder);
+            Assert.Equal("Download done with success!", Session.Message());
+            Assert.Equal(1000, File.ReadAllLines(file).Length);
+        }
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
     public void EraseEmptiesTheMemoryOnlyWhenConfirmed()
     {
         using (var session = new Session(records: 250))
