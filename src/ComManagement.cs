@@ -1380,7 +1380,7 @@ namespace WindowsFormsApplication1
             byte[] trame = new byte[5];
             trame[0] = (byte)(sensorAddress);
             trame[1] = 0x30;
-            trame[2] = 0;
+            trame[2] = 1;
             trame[3] = newAddress;
             trame[4] = crcGenerator(trame, 4);
             sendFrame(trame);

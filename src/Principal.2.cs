@@ -486,8 +486,6 @@ namespace WindowsFormsApplication1
                 { msg = 0; }
 
                 this.progressBarLevelMemory.Value = address;
-                // This branch rounds down, but the callback below rounds up with Math.Ceiling, so
-                // the label can differ by 1 % depending on the calling thread.
                 labelLoadMemory.Text = loadMemoryText + String.Format("{0} %", Math.Floor(msg));
                 labelLoadMemoryPage.Text = String.Format("{0} / {1}", currentAddress, address);
             }
@@ -508,7 +506,7 @@ namespace WindowsFormsApplication1
             { msg = 0; }
 
             this.progressBarLevelMemory.Value = address;
-            labelLoadMemory.Text = loadMemoryText + String.Format("{0} %", Math.Ceiling(msg));
+            labelLoadMemory.Text = loadMemoryText + String.Format("{0} %", Math.Floor(msg));
             labelLoadMemoryPage.Text = String.Format("{0} / {1}", currentAddress, address);
         }
 

@@ -241,11 +241,12 @@ public void GraphTemperatureMemory_Trace()
         }
 
         /// <summary>
-        /// Only TemperatureMemory is emptied here; HumidityMemory is left as it is.
+        /// Empties the temperature and humidity series that the chart shares.
         /// </summary>
         public void GraphTemperatureMemory_Clear()
         {
             TemperatureMemory.Clear();
+            HumidityMemory.Clear();
             GraphTemperatureMemory.AxisChange();
             GraphTemperatureMemory.Invalidate();
         }
@@ -567,6 +568,7 @@ public void GraphTemperatureMemory_Trace()
         {
             Localisation1 = new Localisation(System.Threading.Thread.CurrentThread.CurrentUICulture, this);
             Localisation1.ShowDialog();
+            Localisation1.Dispose();
             // ShowDialog blocks, so this runs only after the location dialog has closed. The
             // setting is replaced by a fresh collection holding the combo items as they are now,
             // including any the dialog added.

@@ -357,7 +357,7 @@ namespace WindowsFormsApplication1
             if (this.logBox.InvokeRequired)
             {
                 SetTextCallback d = new SetTextCallback(SetText);
-                this.Invoke(d, new object[] { "richtextbox", logBox, message });
+                this.Invoke(d, new object[] { "richtextbox", logBox, message + "\n" });
             }
             else
             {
@@ -410,8 +410,10 @@ namespace WindowsFormsApplication1
         private void manuelToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Configuration1 = new Configuration(System.Threading.Thread.CurrentThread.CurrentUICulture, this);
-            Configuration1.ShowDialog();
-            ComManagement1.ConnectCOMPort(Configuration1.comboBoxAddressPortCOM.Text, Configuration1.comboBoxPortCOMSpeed.Text);
+            if (Configuration1.ShowDialog() == DialogResult.OK)
+            {
+                ComManagement1.ConnectCOMPort(Configuration1.comboBoxAddressPortCOM.Text, Configuration1.comboBoxPortCOMSpeed.Text);
+            }
         }
         
         private void deconnexionToolStripMenuItem_Click(object sender, EventArgs e)
