@@ -156,7 +156,6 @@ namespace WindowsFormsApplication1
         /// </summary>
         public void ConnectCOMPort(string NumPort, string BaudRateValue)
         {
-            var tabPorts = SerialPort.GetPortNames();
             if (COMport.IsOpen == false)
             {
                 COMport.PortName = NumPort;
@@ -269,7 +268,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void timerSendFrame_Elapsed(object sender, ElapsedEventArgs e)
         {
-            byte[] trameTest = new byte[20];
+            byte[] trame = new byte[20];
             int i = 0;
 
             if (waitAnswer == false)
@@ -277,9 +276,9 @@ namespace WindowsFormsApplication1
                 if (frameMsgIndexSend != frameMsgIndexWrite)
                 {
                     waitAnswer = true;
-                    for (i = 0; i <= (int)frameMsgToSend[frameMsgIndexSend, 2] + 3; i++)
+                    for (i = 0; i <= frameMsgToSend[frameMsgIndexSend, 2] + 3; i++)
                     {
-                        trameTest[i] = frameMsgToSend[frameMsgIndexSend, i];
+                        trame[i] = frameMsgToSend[frameMsgIndexSend, i];
                     }
                     if (frameMsgIndexSend++ >= 10)
                     {
@@ -287,7 +286,7 @@ namespace WindowsFormsApplication1
                     }
                     try
                     {
-                        COMport.Write(trameTest, 0, trameTest[2] + 4);
+                        COMport.Write(trame, 0, trame[2] + 4);
                     }
                     catch
                     {
@@ -640,7 +639,7 @@ namespace WindowsFormsApplication1
                             break;
                         }
                     #endregion
-                    #region Get Measure Infos Frame
+                    #region ID Frame
                     case 0x62:
                         {
                             myForm.sensorType = bufferReceipt[4];
@@ -666,10 +665,9 @@ namespace WindowsFormsApplication1
                         // Each measure is 4 bytes: a type tag, then a signed 16-bit value, low
                         // byte first, in tenths. Example: 0xE7 0x00 → 231 → 23.1; 0xFF 0xFF → 255
                         // + (short)0xFF00 = -1 → -0.1.
-                        for (i = (short)3; i <= ((int)bufferReceipt[2]); i += 4)
+                        for (i = 3; i <= bufferReceipt[2]; i += 4)
                         {
-                            value = 0x0000;
-                            value = (double)bufferReceipt[i + 1];
+                            value = bufferReceipt[i + 1];
                             // The cast to short makes a high byte of 0x80 or more negative, so
                             // values below zero come through.
                             value += (short)(bufferReceipt[i + 2] << 8);
@@ -680,7 +678,7 @@ namespace WindowsFormsApplication1
                                 case 0x44:  //Wind Direction
                                     {
                                         myForm.AfficheMeasureWS(string.Format("{0:0.####} [°]", value), 0);
-                                        myForm.WindDirectionINST.Add((double)myForm.counterWindDirectionINST++, value);
+                                        myForm.WindDirectionINST.Add(myForm.counterWindDirectionINST++, value);
                                         break;
                                     }
                                 case 0x57:  //Wind Speed
@@ -701,7 +699,7 @@ namespace WindowsFormsApplication1
                                         // The speed and max-speed series share
                                         // counterWindSpeedINST. It is incremented only with the
                                         // max value so both points keep the same x index.
-                                        myForm.WindSpeedINST.Add((double)myForm.counterWindSpeedINST, value);
+                                        myForm.WindSpeedINST.Add(myForm.counterWindSpeedINST, value);
                                         break;
                                     }
                                 case 0x4D:  //Wind speed max
@@ -716,7 +714,7 @@ namespace WindowsFormsApplication1
                                             case "knots": { value = value * 0.53996; break; }
                                         }
                                         myForm.AfficheMeasureWS(string.Format("{0:0.####} [{1}]", value, myForm.windSpeedUnit), 2);
-                                        myForm.WindSpeedMaxINST.Add((double)myForm.counterWindSpeedINST++, value);
+                                        myForm.WindSpeedMaxINST.Add(myForm.counterWindSpeedINST++, value);
                                         break;
                                     }
                                 case 0x54:  //Temperature
@@ -731,13 +729,13 @@ namespace WindowsFormsApplication1
                                             case "K": { value = value + 273.15; break; }
                                         }
                                         myForm.AfficheMeasureWS(string.Format("{0:0.####} [{1}]", value, myForm.temperatureUnit), 3);
-                                        myForm.TemperatureINST.Add((double)myForm.counterTemperatureINST++, value);
+                                        myForm.TemperatureINST.Add(myForm.counterTemperatureINST++, value);
                                         break;
                                     }
                                 case 0x48:  //Humidity
                                     {
                                         myForm.AfficheMeasureWS(string.Format("{0:0.####} [%]", value), 4);
-                                        myForm.HumidityINST.Add((double)myForm.counterHumidityINST++, value);
+                                        myForm.HumidityINST.Add(myForm.counterHumidityINST++, value);
                                         break;
                                     }
                                 case 0x50:  //Pressure
@@ -754,7 +752,7 @@ namespace WindowsFormsApplication1
                                         case "mmHg": { value = value / 1.33; break; }
                                     }
                                     myForm.AfficheMeasureWS(string.Format("{0:0.####} [{1}]", value, myForm.pressureUnit), 5);
-                                    myForm.PressureINST.Add((double)myForm.counterPressureINST++, value);
+                                    myForm.PressureINST.Add(myForm.counterPressureINST++, value);
                                     break;
                                 case 0x64:  //Direction actuelle
                                     {
@@ -874,7 +872,6 @@ namespace WindowsFormsApplication1
                         counterCRCError = 0;
                         counterFrame = 0;
                         counterFrameMemory = 0;
-                        counterFrame = 0;
                         // Once progress passes the reported memory address, the address is raised
                         // to match so the progress bar never goes beyond 100 %.
                         if (counterLevelLoad > addressMemory)
@@ -892,7 +889,7 @@ namespace WindowsFormsApplication1
                         }
                         break;
                     #endregion
-                    #region End of Downlaod Frame
+                    #region End of Download Frame
                     case 0x67:
                         if (counterCRCError != 0)
                         {
@@ -925,7 +922,6 @@ namespace WindowsFormsApplication1
                         counterCRCError = 0;
                         counterFrame = 0;
                         counterFrameMemory = 0;
-                        counterFrame = 0;
                         break;
                     #endregion
                     #region Hour and Date frame
@@ -1044,14 +1040,13 @@ namespace WindowsFormsApplication1
                         measure[2] = bufferReceiptMemory[i, 10];
                         measure[3] = bufferReceiptMemory[i, 11];
                         dt_WSMemory = myForm.getDate(measure);
-                        fstr.@WriteLine("Date;"+ dt_WSMemory.ToShortDateString() + ";" + "Time;" + dt_WSMemory.ToLongTimeString());
-                        fstr.@WriteLine("WindSensor Address; " + string.Format("0x{0:x2}",bufferReceiptMemory[i, 0]));
-                        fstr.@WriteLine("Sampling time; " + string.Format("{0} [s]", bufferReceiptMemory[i, 3] * 0.5 ));
-                        timeAverage = (bufferReceiptMemory[i, 3]) * (bufferReceiptMemory[i, 4] + (bufferReceiptMemory[i, 5] << 8)) / 2.0;
-                        fstr.@WriteLine("Average time; " + string.Format("{0} [s]", bufferReceiptMemory[i, 3] * (bufferReceiptMemory[i, 4] + (bufferReceiptMemory[i, 5] << 8)) / 2.0));
-                        fstr.@WriteLine("Propeller factor; " + string.Format("{0}",( ((double)bufferReceiptMemory[i, 6] + (double)(bufferReceiptMemory[i, 7] << 8)) / 100)));
-                        fstr.@WriteLine("Localization; " + string.Format("{0}",(myForm.comboBoxLocalisation.Text)));
-                        fstr.@Write("Date;");
+                        fstr.WriteLine("Date;"+ dt_WSMemory.ToShortDateString() + ";" + "Time;" + dt_WSMemory.ToLongTimeString());
+                        fstr.WriteLine("WindSensor Address; " + string.Format("0x{0:x2}",bufferReceiptMemory[i, 0]));
+                        fstr.WriteLine("Sampling time; " + string.Format("{0} [s]", bufferReceiptMemory[i, 3] * 0.5 ));
+                        fstr.WriteLine("Average time; " + string.Format("{0} [s]", bufferReceiptMemory[i, 3] * (bufferReceiptMemory[i, 4] + (bufferReceiptMemory[i, 5] << 8)) / 2.0));
+                        fstr.WriteLine("Propeller factor; " + string.Format("{0}",( ((double)bufferReceiptMemory[i, 6] + (double)(bufferReceiptMemory[i, 7] << 8)) / 100)));
+                        fstr.WriteLine("Localization; " + string.Format("{0}",(myForm.comboBoxLocalisation.Text)));
+                        fstr.Write("Date;");
                         fstr.Write("Hour;");
 
                         // The flags set the column order, and measureType keeps that order for the
@@ -1144,7 +1139,7 @@ namespace WindowsFormsApplication1
                         measure[2] = bufferReceiptMemory[i, 4 * k + 2 + 15];
                         measure[3] = bufferReceiptMemory[i, 4 * k + 3 + 15];
                         // Little-endian float as stored by the sensor, read in the same byte order.
-                        data = System.BitConverter.ToSingle(measure, 0);
+                        data = BitConverter.ToSingle(measure, 0);
 
                         switch (measureType[measureCpt])
                         {
@@ -1314,7 +1309,7 @@ namespace WindowsFormsApplication1
         public void getHourAndDate()
         {
             byte[] trame = new byte[4];
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x15;
             trame[2] = 0;
             trame[3] = crcGenerator(trame, 3);
@@ -1324,7 +1319,7 @@ namespace WindowsFormsApplication1
         public void getLocalization()
         {
             byte[] trame = new byte[4];
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x16;
             trame[2] = 0;
             trame[3] = crcGenerator(trame, 3);
@@ -1334,7 +1329,7 @@ namespace WindowsFormsApplication1
         public void getCalibration()
         {
             byte[] trame = new byte[4];
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x17;
             trame[2] = 0;
             trame[3] = crcGenerator(trame, 3);
@@ -1344,7 +1339,7 @@ namespace WindowsFormsApplication1
         public void getCalibrationFactory()
         {
             byte[] trame = new byte[4];
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x18;
             trame[2] = 0;
             trame[3] = crcGenerator(trame, 3);
@@ -1354,7 +1349,7 @@ namespace WindowsFormsApplication1
         public void startMeasure()
         {
             byte[] trame = new byte[4];
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x20;
             trame[2] = 0;
             trame[3] = crcGenerator(trame, 3);
@@ -1364,7 +1359,7 @@ namespace WindowsFormsApplication1
         public void stopMeasure()
         {
             byte[] trame = new byte[4];
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x21;
             trame[2] = 0;
             trame[3] = crcGenerator(trame, 3);
@@ -1378,7 +1373,7 @@ namespace WindowsFormsApplication1
         public void setAddress(byte newAddress)
         {
             byte[] trame = new byte[5];
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x30;
             trame[2] = 1;
             trame[3] = newAddress;
@@ -1400,7 +1395,7 @@ namespace WindowsFormsApplication1
         public void setMeasure(byte sampling, int average, int ratio)
         {
             byte[] trame = new byte[9];
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x33;
             trame[2] = 5;
             trame[3] = sampling;
@@ -1420,43 +1415,34 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// Packs a date and time into 32 bits, most significant first: day (5), month (5), year −
-        /// 2007 (5), hour (5), minute (6), second (6). toutf[0] is the lowest byte. Years outside
+        /// 2007 (5), hour (5), minute (6), second (6). codedDate[0] is the lowest byte. Years outside
         /// 2007 to 2038 wrap, since only 5 bits are kept.
         /// </summary>
         public byte[] CodeDate(DateTime dt)
         {
-            byte[] toutf = new byte[4];
-            byte infos;
+            byte[] codedDate = new byte[4];
 
-            infos = (byte)((dt.Day << 3) | ((dt.Month & 0x1C) >> 2));
-            toutf[3] = infos;
+            codedDate[3] = (byte)((dt.Day << 3) | ((dt.Month & 0x1C) >> 2));
+            codedDate[2] = (byte)(((dt.Month & 0x03) << 6) | (((dt.Year - 2007) & 0x1F) << 1) | ((dt.Hour & 0x10) >> 4));
+            codedDate[1] = (byte)(((dt.Hour & 0x0F) << 4) | ((dt.Minute & 0x3C) >> 2));
+            codedDate[0] = (byte)(((dt.Minute & 0x03) << 6) | (dt.Second & 0x3F));
 
-            infos = (byte)(((dt.Month & 0x03) << 6) | (((dt.Year - 2007) & 0x1F) << 1) | ((dt.Hour & 0x10) >> 4));
-            toutf[2] = infos;
-
-            infos = (byte)(((dt.Hour & 0x0F) << 4) | ((dt.Minute & 0x3C) >> 2));
-            toutf[1] = infos;
-
-            infos = (byte)(((dt.Minute & 0x03) << 6) | (dt.Second & 0x3F));
-            toutf[0] = infos;
-
-            return toutf;
+            return codedDate;
         }
 
         public void setHourAndDate()
         {
-            byte[] toutf = new byte[4];
             byte[] trame = new byte[8];
 
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x35;
             trame[2] = 4;
 
-            toutf = CodeDate(DateTime.Now);
-            trame[3] = toutf[0];
-            trame[4] = toutf[1];
-            trame[5] = toutf[2];
-            trame[6] = toutf[3];
+            byte[] codedDate = CodeDate(DateTime.Now);
+            trame[3] = codedDate[0];
+            trame[4] = codedDate[1];
+            trame[5] = codedDate[2];
+            trame[6] = codedDate[3];
 
             trame[7] = crcGenerator(trame, 7);
             sendFrame(trame);
@@ -1475,9 +1461,8 @@ namespace WindowsFormsApplication1
             trame[0] = sensorAddress;
             trame[1] = 0x36;
             trame[2] = 32;
-            char[] tampon = new char[32];
+            char[] tampon = myForm.comboBoxLocalisation.Text.ToCharArray();
             int i;
-            tampon = myForm.comboBoxLocalisation.Text.ToCharArray();
             for (i = 0; i < myForm.comboBoxLocalisation.Text.Length; i++)
             {
                 trame[3 + i] = (byte)tampon[i];
@@ -1532,7 +1517,7 @@ namespace WindowsFormsApplication1
         public void eraseDataMem()
         {
             byte[] trame = new byte[4];
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x40;
             trame[2] = 0;
             trame[3] = crcGenerator(trame, 3);
@@ -1542,7 +1527,7 @@ namespace WindowsFormsApplication1
         public void addressDataMem()
         {
             byte[] trame = new byte[4];
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x41;
             trame[2] = 0;
             trame[3] = crcGenerator(trame, 3);
@@ -1556,7 +1541,7 @@ namespace WindowsFormsApplication1
         public void loadDataMem()
         {
             byte[] trame = new byte[4];
-            trame[0] = (byte)(sensorAddress);
+            trame[0] = sensorAddress;
             trame[1] = 0x42;
             trame[2] = 0;
             trame[3] = crcGenerator(trame, 3);
