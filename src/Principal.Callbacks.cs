@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using System.Net.Sockets;
-using System.IO.Ports;
-using ZedGraph;
 
 namespace WindowsFormsApplication1 {
     public partial class Principal : Form {
@@ -23,11 +20,11 @@ namespace WindowsFormsApplication1 {
         /// Each signature must match its target method exactly, or Invoke throws at run time.
         /// </summary>
         private delegate void SetTextCallback(string type, object src, string text);
-        private delegate void UpdateGraphPressureINSTTCallback();
+        private delegate void UpdateGraphPressureINSTCallback();
         private delegate void UpdateGraphTemperatureINSTCallback();
         private delegate void UpdateGraphTemperatureMemoryCallback();
-        private delegate void UpdateGraphWindDirectionINSTTCallback();
-        private delegate void UpdateGraphWindSpeedINSTTCallback();
+        private delegate void UpdateGraphWindDirectionINSTCallback();
+        private delegate void UpdateGraphWindSpeedINSTCallback();
         private delegate void UpdateGraphWindSpeedMemoryCallback();
     }
 }

@@ -1283,7 +1283,7 @@ namespace WindowsFormsApplication1 {
 			resources.ApplyResources(this.textTempsAVNew, "textTempsAVNew");
 			this.textTempsAVNew.Name = "textTempsAVNew";
 			this.toolTip1.SetToolTip(this.textTempsAVNew, resources.GetString("textTempsAVNew.ToolTip"));
-			this.textTempsAVNew.TextChanged += new System.EventHandler(this.textTempsEchNew_TextChanged);
+			this.textTempsAVNew.TextChanged += new System.EventHandler(this.textTempsAVNew_TextChanged);
 			// 
 			// groupBoxMeasure
 			// 

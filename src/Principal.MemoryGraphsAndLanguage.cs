@@ -8,12 +8,12 @@ namespace WindowsFormsApplication1
 {
     partial class Principal
     {
-    /// <summary>
-    /// Rebuilds the wind speed chart: titles, the average and maximum curves, a date-based X axis
-    /// and styling. It reads the cached language strings and windSpeedUnit as they are at call
-    /// time, so call it again after either changes.
-    /// </summary>
-    public void GraphWindSpeedMemory_Trace()
+        /// <summary>
+        /// Rebuilds the wind speed chart: titles, the average and maximum curves, a date-based X axis
+        /// and styling. It reads the cached language strings and windSpeedUnit as they are at call
+        /// time, so call it again after either changes.
+        /// </summary>
+        public void GraphWindSpeedMemory_Trace()
         {
             
             GraphPane pane = GraphWindSpeedMemory.GraphPane;
@@ -168,11 +168,11 @@ namespace WindowsFormsApplication1
             GraphWindDirectionMemory.Invalidate();
         }
 
-/// <summary>
-/// Rebuilds the temperature chart. Humidity shares the X axis but uses the right-hand Y axis, and
-/// each axis is coloured to match its curve.
-/// </summary>
-public void GraphTemperatureMemory_Trace()
+        /// <summary>
+        /// Rebuilds the temperature chart. Humidity shares the X axis but uses the right-hand Y axis, and
+        /// each axis is coloured to match its curve.
+        /// </summary>
+        public void GraphTemperatureMemory_Trace()
         {
 
             GraphPane pane = GraphTemperatureMemory.GraphPane;
@@ -264,10 +264,10 @@ public void GraphTemperatureMemory_Trace()
             }
             else
             {
-               GraphTemperatureMemory.GraphPane.XAxis.Scale.Max = (counterTemperatureMemory - 1);
+                GraphTemperatureMemory.GraphPane.XAxis.Scale.Max = (counterTemperatureMemory - 1);
 
-               GraphTemperatureMemory.AxisChange();
-               GraphTemperatureMemory.Invalidate();
+                GraphTemperatureMemory.AxisChange();
+                GraphTemperatureMemory.Invalidate();
             }
 
         }
@@ -462,7 +462,7 @@ public void GraphTemperatureMemory_Trace()
             labelTemperature.Text = resourceManager.GetString("labelTemperature.Text");
             labelPressure.Text = resourceManager.GetString("labelPressure.Text");
             
-            groupBoxInfos.Text = resourceManager.GetString("groupBoxInfos.Text"); ;
+            groupBoxInfos.Text = resourceManager.GetString("groupBoxInfos.Text");
             btnAddLocalisation.Text = resourceManager.GetString("btnAddLocalisation.Text");
             btnUpdateLocalisation.Text = resourceManager.GetString("btnUpdateLocalisation.Text");
             btnReadLocalisation.Text = resourceManager.GetString("btnReadLocalisation.Text");
@@ -477,14 +477,14 @@ public void GraphTemperatureMemory_Trace()
             labelHumidityDisplay.Text = resourceManager.GetString("labelHumidityDisplay.Text");
             labelPressureDisplay.Text = resourceManager.GetString("labelPressureDisplay.Text");
 
-            tabPageSpeedINST.Text = resourceManager.GetString("tabPageSpeedINST.Text"); ;
-            tabPageDirectionINST.Text = resourceManager.GetString("tabPageDirectionINST.Text"); ;
-            tabPageTemperatureINST.Text = resourceManager.GetString("tabPageTemperatureINST.Text"); ;
-            tabPagePressureINST.Text = resourceManager.GetString("tabPagePressureINST.Text"); ;
-            tabPageWindSpeedAV.Text = resourceManager.GetString("tabPageWindSpeedAV.Text"); ;
-            tabPageWindDirectionAV.Text = resourceManager.GetString("tabPageWindDirectionAV.Text"); ;
-            tabPageTemperatureAV.Text = resourceManager.GetString("tabPageTemperatureAV.Text"); ;
-            tabPagePressureAV.Text = resourceManager.GetString("tabPagePressureAV.Text"); ;
+            tabPageSpeedINST.Text = resourceManager.GetString("tabPageSpeedINST.Text");
+            tabPageDirectionINST.Text = resourceManager.GetString("tabPageDirectionINST.Text");
+            tabPageTemperatureINST.Text = resourceManager.GetString("tabPageTemperatureINST.Text");
+            tabPagePressureINST.Text = resourceManager.GetString("tabPagePressureINST.Text");
+            tabPageWindSpeedAV.Text = resourceManager.GetString("tabPageWindSpeedAV.Text");
+            tabPageWindDirectionAV.Text = resourceManager.GetString("tabPageWindDirectionAV.Text");
+            tabPageTemperatureAV.Text = resourceManager.GetString("tabPageTemperatureAV.Text");
+            tabPagePressureAV.Text = resourceManager.GetString("tabPagePressureAV.Text");
             
             // onglet Mesure Graphique
             labeltitleWindSpeed.Text = resourceManager.GetString("labeltitleWindSpeed.Text"); 
@@ -516,10 +516,10 @@ public void GraphTemperatureMemory_Trace()
             legendPressure = labellegendPressure.Text;
 
             ///message
-             labelmessageErrorCom.Text= resourceManager.GetString("labelmessageErrorCom.Text"); 
-             // Message strings are cached here so that message boxes shown later use the selected
-             // language.
-             messageErrorCom=labelmessageErrorCom.Text ;
+            labelmessageErrorCom.Text= resourceManager.GetString("labelmessageErrorCom.Text"); 
+            // Message strings are cached here so that message boxes shown later use the selected
+            // language.
+            messageErrorCom=labelmessageErrorCom.Text ;
             labelmessageErrorComOpen.Text = resourceManager.GetString("labelmessageErrorComOpen.Text"); 
             messageErrorComOpen = labelmessageErrorComOpen.Text;
             labelmessageErrorComClose.Text=resourceManager.GetString("labelmessageErrorComClose.Text");  
@@ -601,14 +601,14 @@ public void GraphTemperatureMemory_Trace()
 
         private void btnUpdateLocalisation_Click(object sender, EventArgs e)
         {
-                // The location is sent or read through the communication layer. A read answer
-                // comes back through AfficheLocalisation.
-                ComManagement1.setLocalization();
+            // The location is sent or read through the communication layer. A read answer
+            // comes back through AfficheLocalisation.
+            ComManagement1.setLocalization();
         }
 
         private void btnReadLocalisation_Click(object sender, EventArgs e)
         {
-                ComManagement1.getLocalization();
+            ComManagement1.getLocalization();
         }
         public void AfficheLocalisation(byte[] value)
         {
@@ -722,7 +722,7 @@ public void GraphTemperatureMemory_Trace()
             calibration = true;
            
             //Calibration
-                ComManagement1.getCalibration();
+            ComManagement1.getCalibration();
            
             
             Calibration1 = new Calibration(System.Threading.Thread.CurrentThread.CurrentUICulture,this); 

@@ -28,12 +28,12 @@ namespace WindowsFormsApplication1
             textTempsAV.Clear();
             // The averaging time is a 16-bit little-endian value: value[4] is the low byte and
             // value[5] the high byte, giving 0..65535.
-            temps = (double)value[4] + (double)(value[5] << 8);
+            temps = value[4] + (value[5] << 8);
             textTempsAV.AppendText(String.Format("{0}", temps));
 
             // This is also 16-bit little-endian, in hundredths. For example, bytes 0x10 and 0x27
             // give 10000 / 100 = 100.0.
-            rapportPropeller = ((double)value[6] + (double)(value[7] << 8)) / 100;
+            rapportPropeller = ((double)value[6] + (value[7] << 8)) / 100;
             textRapport.Clear();
             textRapport.AppendText(String.Format("{0}", rapportPropeller));
 
@@ -104,10 +104,10 @@ namespace WindowsFormsApplication1
 
             // lecture du jour (1-31) et du mois (1-12)
             day = (dateAndTimeVector[3] & 0xF8) >> 3;
-            // Month is a 4-bit field split across two bytes: its top 3 bits are the low bits of
-            // byte 3 and its low bit is bit 7 of byte 2. For example, byte 3 = 0x4B and byte 2 =
-            // 0x80 give day 9 and month (3 << 2) | 2 = 14. That is out of range, so the DateTime
-            // constructor throws and the catch below handles it.
+            // Month is a 5-bit field split across two bytes: its top 3 bits are the low bits of
+            // byte 3 and its low 2 bits are bits 7..6 of byte 2. For example, byte 3 = 0x4B and
+            // byte 2 = 0x80 give day 9 and month (3 << 2) | 2 = 14. That is out of range, so the
+            // DateTime constructor throws and the catch below handles it.
             month = ((dateAndTimeVector[3] & 0x07) << 2) | ((dateAndTimeVector[2] & 0xC0) >> 6);
             // lecture de l'annee (0 - 31) + 2007
             year = 2007 + ((dateAndTimeVector[2] & 0x3E) >> 1);
@@ -127,8 +127,7 @@ namespace WindowsFormsApplication1
                 // hour 24 or more, or minute and second 60 or more, and so can a day that does not
                 // exist in that month. In that case the constructor throws
                 // ArgumentOutOfRangeException, which is caught below.
-                DateTime dateAndTime = new DateTime(year, month, day, hour, minute, second);
-                return dateAndTime;
+                return new DateTime(year, month, day, hour, minute, second);
             }
 
             catch (Exception)
@@ -386,7 +385,7 @@ namespace WindowsFormsApplication1
         #region Gestion Memory
         public void AfficheAddressMemoryWS(int address)
         {
-            double msg = 0;
+            double percent = 0;
             // Method call must occur on correct thread
             if (progressBarLevelMemory.InvokeRequired == true)
             {
@@ -396,22 +395,22 @@ namespace WindowsFormsApplication1
             else
             {
                 // 655.35 is 65535 / 100, so this turns an address in 0..65535 into a percentage.
-                // For example, address 32768 gives 50.0 % once rounded up.
-                msg = address / 655.35;
+                // For example, address 32768 gives 51.0 % once rounded up.
+                percent = address / 655.35;
                 // The assignment throws if the address is outside the progress bar's
                 // Minimum..Maximum range, so that range must cover the sensor's address space.
                 this.progressBarLevelMemory.Value = address;
-                labelLevelMemory.Text = levelMemoryText + String.Format("{0:0.0} %", Math.Ceiling(msg));
+                labelLevelMemory.Text = levelMemoryText + String.Format("{0:0.0} %", Math.Ceiling(percent));
             }
         }
 
         private void SetTextAfficheAddressMemoryWS(int address)
         {
-            double msg = 0;
+            double percent = 0;
 
-            msg = address / 655.35;
+            percent = address / 655.35;
             this.progressBarLevelMemory.Value = address;
-            labelLevelMemory.Text = levelMemoryText + String.Format("{0:0.0} %", Math.Ceiling(msg));
+            labelLevelMemory.Text = levelMemoryText + String.Format("{0:0.0} %", Math.Ceiling(percent));
         }
 
         /// <summary>
@@ -460,7 +459,7 @@ namespace WindowsFormsApplication1
 
         public void AfficheLoadMemoryWS(int currentAddress, int address)
         {
-            double msg = 0;
+            double percent = 0;
             // Method call must occur on correct thread
             if (progressBarLoadMemory.InvokeRequired == true)
             {
@@ -480,33 +479,33 @@ namespace WindowsFormsApplication1
                     // Percentage of the pages loaded. For example, 250 of 1000 gives 250 / 10.0 =
                     // 25 %. A zero current address is kept at 0 so nothing is divided out of it. A
                     // zero total with a non-zero current would give Infinity.
-                    msg = (currentAddress) / ((address) / 100.0);
+                    percent = (currentAddress) / ((address) / 100.0);
                 }
                 else
-                { msg = 0; }
+                { percent = 0; }
 
                 this.progressBarLevelMemory.Value = address;
-                labelLoadMemory.Text = loadMemoryText + String.Format("{0} %", Math.Floor(msg));
+                labelLoadMemory.Text = loadMemoryText + String.Format("{0} %", Math.Floor(percent));
                 labelLoadMemoryPage.Text = String.Format("{0} / {1}", currentAddress, address);
             }
         }
 
         private void SetTextAfficheLoadMemoryWS(int currentAddress, int address)
         {
-            double msg = 0;
+            double percent = 0;
 
             this.progressBarLoadMemory.Maximum = address;
             this.progressBarLoadMemory.Value = currentAddress;
 
             if (currentAddress != 0)
             {
-                msg = (currentAddress) / ((address) / 100.0);
+                percent = (currentAddress) / ((address) / 100.0);
             }
             else
-            { msg = 0; }
+            { percent = 0; }
 
             this.progressBarLevelMemory.Value = address;
-            labelLoadMemory.Text = loadMemoryText + String.Format("{0} %", Math.Floor(msg));
+            labelLoadMemory.Text = loadMemoryText + String.Format("{0} %", Math.Floor(percent));
             labelLoadMemoryPage.Text = String.Format("{0} / {1}", currentAddress, address);
         }
 
@@ -583,7 +582,7 @@ namespace WindowsFormsApplication1
             // Method call must occur on correct thread
             if (GraphWindSpeedINST.InvokeRequired == true)
             {
-                UpdateGraphWindSpeedINSTTCallback d = new UpdateGraphWindSpeedINSTTCallback(UpdateGraphWindSpeedINST);
+                UpdateGraphWindSpeedINSTCallback d = new UpdateGraphWindSpeedINSTCallback(UpdateGraphWindSpeedINST);
                 Invoke(d, new object[] { });
             }
             else
@@ -670,7 +669,7 @@ namespace WindowsFormsApplication1
             // Method call must occur on correct thread
             if (GraphWindDirectionINST.InvokeRequired == true)
             {
-                UpdateGraphWindDirectionINSTTCallback d = new UpdateGraphWindDirectionINSTTCallback(UpdateGraphWindDirectionINST);
+                UpdateGraphWindDirectionINSTCallback d = new UpdateGraphWindDirectionINSTCallback(UpdateGraphWindDirectionINST);
                 Invoke(d, new object[] { });
             }
             else
@@ -759,7 +758,8 @@ namespace WindowsFormsApplication1
             TraceGraphTemperatureINST.Y2Axis.MinorTic.IsOpposite = false;
             // Both Y scales are aligned inside and no tics are mirrored, so the two axes do not
             // overlap their labels.
-            TraceGraphTemperatureINST.Y2Axis.Scale.Align = AlignP.Inside; TraceGraphTemperatureINST.Chart.Fill = new Fill(Color.White, Color.FromArgb(255, 255, 166), 45.0F);
+            TraceGraphTemperatureINST.Y2Axis.Scale.Align = AlignP.Inside;
+            TraceGraphTemperatureINST.Chart.Fill = new Fill(Color.White, Color.FromArgb(255, 255, 166), 45.0F);
 
             GraphTemperatureINST.AxisChange();
             GraphTemperatureINST.Invalidate();
@@ -846,7 +846,7 @@ namespace WindowsFormsApplication1
             // Method call must occur on correct thread
             if (GraphPressureINST.InvokeRequired == true)
             {
-                UpdateGraphPressureINSTTCallback d = new UpdateGraphPressureINSTTCallback(UpdateGraphPressureINST);
+                UpdateGraphPressureINSTCallback d = new UpdateGraphPressureINSTCallback(UpdateGraphPressureINST);
                 Invoke(d, new object[] { });
             }
             else

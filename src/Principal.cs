@@ -632,7 +632,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void textTempsEchNew_TextChanged(object sender, EventArgs e)
+        private void textTempsAVNew_TextChanged(object sender, EventArgs e)
         {
             double sommeSec = 0;
             int sec = 0;
@@ -724,10 +724,10 @@ namespace WindowsFormsApplication1
                 textTempsEch.AppendText(string.Format("{0}", tempsEch));
                 
                 textTempsAV.Clear();
-                sommeSec = (double)value[4] + (double)(value[5] << 8);
+                sommeSec = value[4] + (value[5] << 8);
                 textTempsAV.AppendText(string.Format("{0}", sommeSec));
 
-                rapportPropeller = ((double)value[6] + (double)(value[7] << 8)) / 100;
+                rapportPropeller = ((double)value[6] + (value[7] << 8)) / 100;
                 textRapport.Clear();
                 textRapport.AppendText(string.Format("{0}", rapportPropeller));
 
