@@ -590,7 +590,7 @@ namespace WindowsFormsApplication1
                                         getMeasureInfos();
                                         break;
                                     }
-                                case 0x20:     //ACK or NACK of Star Measure Frame
+                                case 0x20:     //ACK or NACK of Start Measure Frame
                                     {
                                         if (bufferReceipt[4] == 0x15)
                                         {
